@@ -33,6 +33,7 @@ namespace Administration
         }
         private void CropShowViewForm_Load(object sender, EventArgs e)
         {
+            uBtnDelete.Enabled = Delete;
             this.BindGridView();
         }
 

@@ -301,6 +301,9 @@ namespace Administration
             Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem inventoryItem = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
             Infragistics.Win.Appearance inventoryLargeAppearance = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance inventorySmallAppearance = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem roleItem = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
+            Infragistics.Win.Appearance roleLargeAppearance = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance roleSmallAppearance = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem employeeItem = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
             Infragistics.Win.Appearance employeeSmallAppearance = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem customerItem = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
@@ -391,6 +394,11 @@ namespace Administration
             inventorySmallAppearance.Image = Administration.Properties.Resources.commonmenu;
             inventoryItem.Settings.AppearancesSmall.Appearance = inventorySmallAppearance;
             inventoryItem.Text = "Inventory Management";
+            roleLargeAppearance.Image = Administration.Properties.Resources.commonmenu;
+            roleItem.Settings.AppearancesLarge.Appearance = roleLargeAppearance;
+            roleSmallAppearance.Image = Administration.Properties.Resources.commonmenu;
+            roleItem.Settings.AppearancesSmall.Appearance = roleSmallAppearance;
+            roleItem.Text = "User Role Management";
             employeeSmallAppearance.Image = Administration.Properties.Resources.commonmenu;
             employeeItem.Settings.AppearancesSmall.Appearance = employeeSmallAppearance;
             employeeItem.Text = "Employee Management";
@@ -452,6 +460,7 @@ namespace Administration
             districtItem,
             locationItem,
             inventoryItem,
+            roleItem,
             employeeItem,
             customerItem,
             retailerItem,
