@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dapper;
+using Npgsql;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Administration.Tests
+{
+    /// <summary>Drives the forms as a user would, and reaches the test database.</summary>
+    public static class UI
+    {
+        /// <summary>
+        /// Runs the steps one a tick of a UI timer, so that they go on inside the modal loops that dialogs
+        /// start; each message box is read, answered Yes (or OK) and its text returned in order.
+        /// </summary>
+        public static List<string> Drive(params Action[] steps)
+        {
+            var messages = new List<string>();
+            var queue = new Queue<Action>(steps);
+            Exception failure = null;
+            var timer = new Timer { Interval = 40 };
+            timer.Tick += (sender, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box != null)
+                {
+                    messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.DialogResult = DialogResult.Yes;
+                }
+                else if (queue.Count > 0)
+                {
+                    try
+                    {
+                        queue.Dequeue()();
+                    }
+                    catch (Exception exception)
+                    {
+                        failure = failure ?? exception;
+                        queue.Clear();
+                        foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                            dialog.Close();
+                    }
+                }
+            };
+            timer.Start();
+            var deadline = DateTime.Now.AddSeconds(60);
+            while (queue.Count > 0 && DateTime.Now < deadline)
+                Application.DoEvents();
+            timer.Dispose();
+            if (failure != null)
+                throw new Exception("A step failed", failure);
+            Assert.Empty(queue);
+            return messages;
+        }
+
+        /// <summary>A control or value that a form keeps in a private field.</summary>
+        public static T Get<T>(object form, string name)
+        {
+            for (var type = form.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        public static void Click(object form, string button) => Get<Button>(form, button).PerformClick();
+
+        public static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
+
+        /// <summary>The values of a grid column, row by row.</summary>
+        public static List<object> Column(object form, string key) =>
+            Get<DataGridView>(form, "ugResult").Rows.Cast<DataGridViewRow>().Select(row => row.Cells[key].Value).ToList();
+
+        public static void Select(object form, string key, object value) =>
+            Get<DataGridView>(form, "ugResult").Rows.Cast<DataGridViewRow>().First(row => Equals(row.Cells[key].Value, value)).Selected = true;
+
+        public static NpgsqlConnection Db() => new NpgsqlConnection(ConfigurationManager.ConnectionStrings["Administration"].ConnectionString);
+
+        /// <summary>Runs SQL on the test database and returns the first column of the first row.</summary>
+        public static T Sql<T>(string sql, object param = null)
+        {
+            using (var connection = Db())
+                return connection.ExecuteScalar<T>(sql, param);
+        }
+
+        /// <summary>A text that no other test uses.</summary>
+        public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+    }
+}
