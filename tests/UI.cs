@@ -23,9 +23,10 @@ namespace Administration.Tests
         {
             var messages = new List<string>();
             var queue = new Queue<Action>(steps);
+            var timers = new List<Timer>();
             Exception failure = null;
-            var timer = new Timer { Interval = 40 };
-            timer.Tick += (sender, e) =>
+            EventHandler tick = null;
+            tick = (sender, e) =>
             {
                 var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
                 if (box != null)
@@ -35,6 +36,10 @@ namespace Administration.Tests
                 }
                 else if (queue.Count > 0)
                 {
+                    // A timer does not tick again while its handler runs: a new one serves the modal loop
+                    // that the step may start.
+                    ((Timer)sender).Stop();
+                    Start(timers, tick);
                     try
                     {
                         queue.Dequeue()();
@@ -48,15 +53,23 @@ namespace Administration.Tests
                     }
                 }
             };
-            timer.Start();
+            Start(timers, tick);
             var deadline = DateTime.Now.AddSeconds(60);
             while (queue.Count > 0 && DateTime.Now < deadline)
                 Application.DoEvents();
-            timer.Dispose();
+            timers.ForEach(timer => timer.Dispose());
             if (failure != null)
                 throw new Exception("A step failed", failure);
             Assert.Empty(queue);
             return messages;
+        }
+
+        private static void Start(List<Timer> timers, EventHandler tick)
+        {
+            var timer = new Timer { Interval = 40 };
+            timer.Tick += tick;
+            timers.Add(timer);
+            timer.Start();
         }
 
         /// <summary>A control or value that a form keeps in a private field.</summary>
@@ -74,6 +87,26 @@ namespace Administration.Tests
         public static void Click(object form, string button) => Get<Button>(form, button).PerformClick();
 
         public static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
+
+        /// <summary>Opens the main window and logs in through its login dialog.</summary>
+        public static MDIForm Login(string loginId, string password, List<string> messages = null)
+        {
+            var mdi = new MDIForm();
+            var said = Drive(() => mdi.Show(), () =>
+            {
+                var login = Open<LoginForm>();
+                Get<TextBox>(login, "uTxtLoginId").Text = loginId;
+                Get<TextBox>(login, "uTxtPassword").Text = password;
+                Click(login, "uBtnLogin");
+            });
+            messages?.AddRange(said);
+            return mdi;
+        }
+
+        /// <summary>Clicks the explorer bar's entry with this text, as a user would.</summary>
+        public static void ClickItem(MDIForm mdi, string text) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(mdi.ExplorerBarLeft.Controls.Cast<Control>().First(entry => entry.Text == text), new object[] { EventArgs.Empty });
 
         /// <summary>The values of a grid column, row by row.</summary>
         public static List<object> Column(object form, string key) =>
