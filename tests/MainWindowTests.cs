@@ -16,18 +16,18 @@ namespace Administration.Tests
             var messages = UI.Drive(() => mdi.Show(), () =>
             {
                 login = UI.Open<LoginForm>();
-                UI.Click(login, "uBtnLogin");
+                UI.Press(login, "Login");
             }, () =>
             {
                 UI.Get<TextBox>(login, "uTxtLoginId").Text = "admin";
                 UI.Get<TextBox>(login, "uTxtPassword").Text = "wrong";
-                UI.Click(login, "uBtnLogin");
+                UI.Press(login, "Login");
             }, () =>
             {
                 Assert.True(login.Visible);
                 Assert.Null(mdi.uStatusBar.Tag);
                 UI.Get<TextBox>(login, "uTxtPassword").Text = "admin";
-                UI.Click(login, "uBtnLogin");
+                UI.Press(login, "Login");
             });
             Assert.Equal(new[] { "Please enter login id and password.", "Invalid login id or password." }, messages);
             Assert.Equal(1L, mdi.uStatusBar.Tag);

@@ -34,8 +34,9 @@ namespace Administration.Tests
                     messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                     box.DialogResult = DialogResult.Yes;
                 }
-                else if (queue.Count > 0)
+                else if (queue.Count > 0 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal && !f.IsHandleCreated))
                 {
+                    // (A dialog without its window has not yet entered its modal loop.)
                     // A timer does not tick again while its handler runs: a new one serves the modal loop
                     // that the step may start.
                     ((Timer)sender).Stop();
@@ -84,7 +85,11 @@ namespace Administration.Tests
             throw new MissingFieldException(form.GetType().Name, name);
         }
 
-        public static void Click(object form, string button) => Get<Button>(form, button).PerformClick();
+        /// <summary>Clicks the button with this text, wherever it stands on the form.</summary>
+        public static void Press(Control form, string text) => Buttons(form).First(button => button.Text == text).PerformClick();
+
+        public static IEnumerable<Button> Buttons(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(control => control is Button button ? new[] { button } : Buttons(control));
 
         public static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
 
@@ -97,7 +102,7 @@ namespace Administration.Tests
                 var login = Open<LoginForm>();
                 Get<TextBox>(login, "uTxtLoginId").Text = loginId;
                 Get<TextBox>(login, "uTxtPassword").Text = password;
-                Click(login, "uBtnLogin");
+                Press(login, "Login");
             });
             messages?.AddRange(said);
             return mdi;
