@@ -112,9 +112,13 @@ namespace Infragistics.Win.UltraWinGrid
             ApplyBand();
         }
 
-        /// <summary>Shows the band's columns as the designer set them: hidden, caption, width, position.</summary>
+        /// <summary>
+        /// Shows the band's columns as the designer set them (hidden, caption, width, position), with no row
+        /// selected.
+        /// </summary>
         private void ApplyBand()
         {
+            ClearSelection();
             if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             foreach (UltraGridColumn column in DisplayLayout.BandsSerializer.SelectMany(band => band.Columns))

@@ -198,14 +198,15 @@ namespace Administration.Tests
         [Fact]
         public void PrintShowsTheListedReportsInTheViewer()
         {
-            UI.Sql<long>("INSERT INTO connect_daily_report (EmployeeID, ReportDate, Description) VALUES (1, '2026-03-01', 'Printed visit') RETURNING ID");
+            string description = UI.Unique("Printed visit ");
+            UI.Sql<long>("INSERT INTO connect_daily_report (EmployeeID, ReportDate, Description) VALUES (1, '2026-03-01', @description) RETURNING ID", new { description });
             using (var mdi = UI.Login("admin", "admin"))
             {
                 var list = Screen<DailyReportViewForm>(mdi, "Manage Daily Report");
                 UI.Press(list, "Print");
                 var viewer = mdi.MdiChildren.OfType<ViewerForm>().Single().rdlcReportViewer;
                 Assert.Equal(UI.Column(list, "Description").Count, viewer.Table.Items.Count);
-                var row = viewer.Table.Items.Cast<ListViewItem>().Single(item => item.SubItems[2].Text == "Printed visit");
+                var row = viewer.Table.Items.Cast<ListViewItem>().Single(item => item.SubItems[2].Text == description);
                 Assert.Equal(new[] { "Administrator", "01/03/2026" }, new[] { row.SubItems[0].Text, row.SubItems[1].Text });
             }
         }
