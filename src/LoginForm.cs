@@ -41,7 +41,6 @@ namespace Administration
             }
             var mdi = (MDIForm)Owner;
             mdi.uStatusBar.Tag = employee.ID;
-            mdi.uStatusBar.Text = employee.Name;
             mdi.EmployeeID = employee.ID;
             mdi.EmployeeTypeID = employee.EmployeeTypeID;
             mdi.AccessType = employee.AccessType;

@@ -68,8 +68,6 @@ namespace Microsoft.Reporting.WinForms
         }
 
         public LocalReport LocalReport { get; } = new LocalReport();
-        public ListView Table => table;
-        public string Message => message.Text;
 
         public void RefreshReport()
         {

@@ -31,7 +31,7 @@ namespace Administration.Tests
             {
                 var list = Screen<ProductSubCategoryViewForm>(mdi, "Product Subcategory");
                 ProductSubCategoryEditorForm editor = null;
-                var messages = UI.Drive(() => UI.Press(list, "New"), () =>
+                var messages = UI.Drive(() => UI.Press(list, "Edit"), () => UI.Press(list, "New"), () =>
                 {
                     editor = UI.Open<ProductSubCategoryEditorForm>();
                     UI.Press(editor, "Save");
@@ -60,7 +60,7 @@ namespace Administration.Tests
                     Text(editor, "uTxtName").Text = renamed;
                     UI.Press(editor, "Save");
                 }, () => UI.Press(editor, "Close"));
-                Assert.Equal(new[] { "Please select product category.", "Please enter product subcategory name.", Saved, Saved, Exists }, messages);
+                Assert.Equal(new[] { "Please select a record to edit.", "Please select product category.", "Please enter product subcategory name.", Saved, Saved, Exists }, messages);
                 Assert.Contains(renamed, UI.Column(list, "Name"));
                 Assert.DoesNotContain(name, UI.Column(list, "Name"));
             }
@@ -180,8 +180,8 @@ namespace Administration.Tests
         public void ResetLocationClearsTheRetailersLocation()
         {
             string mobileNo = UI.Unique("7").Substring(0, 9);
-            long retailer = UI.Sql<long>("INSERT INTO evsaro_retailer_master (Name, MobileNo, CustomerID, Date, Latitude, Longitude) " +
-                "VALUES ('Old Shop', @mobileNo, (SELECT min(ID) FROM evsaro_customer_master), now(), 18.5, 73.8) RETURNING ID", new { mobileNo });
+            long retailer = UI.Sql<long>("WITH c AS (INSERT INTO evsaro_customer_master (Name) VALUES ('Agro') RETURNING ID) " +
+                "INSERT INTO evsaro_retailer_master (Name, MobileNo, CustomerID, Date, Latitude, Longitude) SELECT 'Old Shop', @mobileNo, ID, now(), 18.5, 73.8 FROM c RETURNING ID", new { mobileNo });
             using (var mdi = UI.Login("admin", "admin"))
             {
                 var list = Screen<RetailerViewForm>(mdi, "Retailer Management");
@@ -204,9 +204,9 @@ namespace Administration.Tests
             {
                 var list = Screen<DailyReportViewForm>(mdi, "Manage Daily Report");
                 UI.Press(list, "Print");
-                var viewer = mdi.MdiChildren.OfType<ViewerForm>().Single().rdlcReportViewer;
-                Assert.Equal(UI.Column(list, "Description").Count, viewer.Table.Items.Count);
-                var row = viewer.Table.Items.Cast<ListViewItem>().Single(item => item.SubItems[2].Text == description);
+                var table = mdi.MdiChildren.OfType<ViewerForm>().Single().rdlcReportViewer.Controls.OfType<ListView>().Single();
+                Assert.Equal(UI.Column(list, "Description").Count, table.Items.Count);
+                var row = table.Items.Cast<ListViewItem>().Single(item => item.SubItems[2].Text == description);
                 Assert.Equal(new[] { "Administrator", "01/03/2026" }, new[] { row.SubItems[0].Text, row.SubItems[1].Text });
             }
         }
