@@ -57,20 +57,17 @@ namespace Administration
         /// <summary>Opens an editor as a dialog; with edit, for the selected row, which must exist.</summary>
         protected void OpenEditor<T>(bool edit) where T : BaseForm, new()
         {
-            var editor = new T();
-            if (edit)
+            if (edit && ugResult.Selected.Rows.Count <= 0)
             {
-                if (ugResult.Selected.Rows.Count <= 0)
-                {
-                    editor.Dispose();
-                    ShowWarning("Please select a record to edit.");
-                    return;
-                }
-                editor.Id = (long)ugResult.Selected.Rows[0].Cells["ID"].Value;
+                ShowWarning("Please select a record to edit.");
+                return;
             }
-            editor.Opener = this;
-            using (editor)
+            using (var editor = new T { Opener = this })
+            {
+                if (edit)
+                    editor.Id = (long)ugResult.Selected.Rows[0].Cells["ID"].Value;
                 editor.ShowDialog(this);
+            }
         }
 
         protected override void OnLoad(EventArgs e)
