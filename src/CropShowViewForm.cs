@@ -33,7 +33,6 @@ namespace Administration
         }
         private void CropShowViewForm_Load(object sender, EventArgs e)
         {
-            uBtnDelete.Enabled = Delete;
             this.BindGridView();
         }
 

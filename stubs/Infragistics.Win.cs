@@ -122,6 +122,9 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler ValueChanged;
 
+        /// <summary>The index last reported through ValueChanged.</summary>
+        private int chosen = -1;
+
         public new object DataSource { get; set; }
         public new string DisplayMember { get; set; }
         public new string ValueMember { get; set; }
@@ -139,6 +142,7 @@ namespace Infragistics.Win.UltraWinEditors
             foreach (object item in (IEnumerable)DataSource ?? new object[0])
                 Items.Add(new Entry { Value = Member(item, ValueMember), Text = Convert.ToString(Member(item, DisplayMember)) });
             SelectedIndex = -1;
+            chosen = -1;
         }
 
         public object Value
@@ -160,7 +164,21 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            if (SelectedIndex == chosen)
+                return;
+            chosen = SelectedIndex;
             ValueChanged?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// Mono's ComboBox in DropDown style forgets, with no event, an item taken from its open list with
+        /// Down and Return, though its text still names the item: that item is selected again.
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            if (SelectedIndex == -1 && chosen >= 0 && Text == Items[chosen].ToString())
+                SelectedIndex = chosen;
+            base.OnLeave(e);
         }
 
         public void BeginInit() { }

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinSchedule;
@@ -173,6 +175,52 @@ namespace Administration.Tests
                 Assert.Equal(new[] { "Please enter customer name.", "Please select district.", Saved, Saved, Exists }, messages);
                 Assert.Contains(southDistrict, UI.Column(list, "District"));
                 Assert.DoesNotContain(northDistrict, UI.Column(list, "District"));
+            }
+        }
+
+        /// <summary>
+        /// Opens the combo's list, goes Down to the item with this text and takes it with Return, as the
+        /// keyboard does: the keys reach the combo as window messages.
+        /// </summary>
+        private static void ChooseFromOpenList(UltraComboEditor combo, string text)
+        {
+            combo.Select();
+            combo.DroppedDown = true;
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Action<int, Keys> key = (message, keys) => wndProc.Invoke(combo, new object[] { Message.Create(combo.Handle, message, (IntPtr)keys, IntPtr.Zero) });
+            while (combo.Text != text)
+                key(0x100, Keys.Down);
+            key(0x100, Keys.Return);
+            key(0x102, (Keys)'\r');
+        }
+
+        [Fact]
+        public void ComboKeepsAnItemChosenFromItsOpenListWithTheKeys()
+        {
+            string state = UI.Unique("West "), district = UI.Unique("Plain "), customer = UI.Unique("Agro "), junior = UI.Unique("Junior ");
+            UI.Sql<long>("WITH s AS (INSERT INTO evsaro_state_master (Name) VALUES (@state) RETURNING ID) " +
+                "INSERT INTO evsaro_district_master (StateID, Name) SELECT ID, @district FROM s RETURNING ID", new { state, district });
+            UI.Sql<long>("INSERT INTO evsaro_customer_master (Name) VALUES (@customer) RETURNING ID", new { customer });
+            UI.Sql<long>("INSERT INTO evsaro_employee_master (Name, EmployeeTypeID) VALUES (@junior, 3) RETURNING ID", new { junior });
+            string mobileNo = UI.Unique("6").Substring(0, 9);
+            using (var mdi = UI.Login("admin", "admin"))
+            {
+                var list = Screen<RetailerViewForm>(mdi, "Retailer Management");
+                var messages = UI.Drive(() => UI.Press(list, "New"), () =>
+                {
+                    var editor = UI.Open<RetailerEditorForm>();
+                    Text(editor, "uTxtName").Text = "Key Shop";
+                    Text(editor, "uTxtMobileNo").Text = mobileNo;
+                    ChooseFromOpenList(Combo(editor, "uCmbCustomer"), customer);
+                    ChooseFromOpenList(Combo(editor, "uCmbJuniorExecutive"), junior);
+                    ChooseFromOpenList(Combo(editor, "uCmbState"), state);
+                    ChooseFromOpenList(Combo(editor, "uCmbDistrict"), district);
+                    UI.Get<Button>(editor, "uBtnSave").Select();
+                    UI.Press(editor, "Save");
+                });
+                Assert.Equal(new[] { Saved }, messages);
+                Assert.Equal(new[] { customer, district }, UI.Sql<string>("SELECT c.Name || '|' || d.Name FROM evsaro_retailer_master r JOIN evsaro_customer_master c ON c.ID = r.CustomerID " +
+                    "JOIN evsaro_district_master d ON d.ID = r.DistrictID WHERE r.MobileNo = @mobileNo", new { mobileNo }).Split('|'));
             }
         }
 

@@ -51,10 +51,6 @@ namespace Administration.Tests
                 Assert.Equal(new[] { true, false, false, true }, new[] { screen.Add, screen.Edit, screen.Delete, screen.Print });
                 var buttons = UI.Get<Control>(screen, "uPanelBottom").Controls.Cast<Control>().ToDictionary(b => b.Text, b => b.Enabled);
                 Assert.Equal(new Dictionary<string, bool> { { "New", true }, { "Edit", false }, { "Print", true }, { "Close", true } }, buttons);
-
-                UI.ClickItem(mdi, "Manage Crop Show");
-                var cropShows = mdi.MdiChildren.OfType<CropShowViewForm>().Single();
-                Assert.False(UI.Get<Button>(cropShows, "uBtnDelete").Enabled);
             }
         }
 

@@ -83,12 +83,15 @@ namespace Administration.Tests
         }
 
         [Fact]
-        public void CropShowsAreFoundAndDeleted()
+        public void CropShowsAreFoundAndDeletedWithoutTheDeleteRight()
         {
             string farmer = UI.Unique("Ramesh ");
             long kept = UI.Sql<long>("INSERT INTO connect_crop_show (ShowNo, FarmerName, Location) VALUES ('CS-1', @farmer, 'Pune') RETURNING ID", new { farmer });
             long deleted = UI.Sql<long>("INSERT INTO connect_crop_show (ShowNo, FarmerName, Location) VALUES ('CS-2', @farmer, 'Nashik') RETURNING ID", new { farmer });
-            using (var mdi = UI.Login("admin", "admin"))
+            string loginId = UI.Unique("clerk");
+            long user = UI.Sql<long>("INSERT INTO evsaro_employee_master (Name, LoginID, Password, EmployeeTypeID) VALUES ('Clerk', @loginId, 'secret', 2) RETURNING ID", new { loginId });
+            UI.Sql<long>("INSERT INTO evsaro_user_menu_priviledge (UserID, MenuName, IsAdd, IsEdit, IsDelete, IsPrint) VALUES (@user, 'Manage Crop Show', false, false, false, false)", new { user });
+            using (var mdi = UI.Login(loginId, "secret"))
             {
                 var shows = Screen(mdi, "Manage Crop Show");
                 var messages = UI.Drive(() => UI.Press(shows, "Delete"), () =>
