@@ -188,7 +188,7 @@ namespace Administration.Tests
             combo.DroppedDown = true;
             var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             Action<int, Keys> key = (message, keys) => wndProc.Invoke(combo, new object[] { Message.Create(combo.Handle, message, (IntPtr)keys, IntPtr.Zero) });
-            while (combo.Text != text)
+            for (int i = 0; combo.Text != text && i < combo.Items.Count; i++)
                 key(0x100, Keys.Down);
             key(0x100, Keys.Return);
             key(0x102, (Keys)'\r');
