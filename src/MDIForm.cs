@@ -39,8 +39,8 @@ namespace Administration
         {
             // The style library is loaded before InitializeComponent so the controls are created
             // with it already in effect.
-            Stream stream = StyleLibrary.AdministrationIsl;
-            StyleManager.Load(stream);
+            using (Stream stream = StyleLibrary.AdministrationIsl)
+                StyleManager.Load(stream);
             Application.EnableVisualStyles();
             InitializeComponent();
             // Loads the native SQL Server type assemblies from the application folder so that
@@ -70,8 +70,8 @@ namespace Administration
         {
             // The login runs modally with this form as owner, before base.OnLoad raises Load. Any
             // Load handler therefore runs only after the dialog closes.
-            LoginForm Form = new LoginForm();
-            Form.ShowDialog(this);
+            using (LoginForm Form = new LoginForm())
+                Form.ShowDialog(this);
             base.OnLoad(e);
         }
 

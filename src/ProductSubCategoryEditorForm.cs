@@ -48,13 +48,13 @@ namespace Administration
                     uCmbCategory.Focus();
                     return false;
                 }
-                if (string.IsNullOrEmpty(uTxtName.Text))
+                if (string.IsNullOrWhiteSpace(uTxtName.Text))
                 {
                     ShowWarning("Please enter product subcategory name.");
                     uTxtName.Focus();
                     return false;
                 }
-                // The name is trimmed for this check only.
+                // The name is checked and saved trimmed.
                 if (!SS.Services.ProductSubCategoryService.IsUnique(Id, uTxtName.Text.Trim()))
                 {
                     ShowWarning("Information already exists.");
@@ -101,12 +101,12 @@ namespace Administration
             {
                 // The unboxing cast needs the bound ID to be a long. IsValid has already ruled out
                 // the placeholder.
-                obj = ProductSubCategoryService.SaveOrUpdate(Id.Value, (long)uCmbCategory.Value, uTxtName.Text);
+                obj = ProductSubCategoryService.SaveOrUpdate(Id.Value, (long)uCmbCategory.Value, uTxtName.Text.Trim());
                 message = "Information saved successfully.";
             }
             else
             {
-                obj = ProductSubCategoryService.Save((long)uCmbCategory.Value, uTxtName.Text);
+                obj = ProductSubCategoryService.Save((long)uCmbCategory.Value, uTxtName.Text.Trim());
                 message = string.Format("Information saved successfully.");
             }
 

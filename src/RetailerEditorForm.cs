@@ -107,7 +107,7 @@ namespace Administration
             // save.
             get
             {
-                if (string.IsNullOrEmpty(uTxtName.Text))
+                if (string.IsNullOrWhiteSpace(uTxtName.Text))
                 {
                     ShowWarning("Please enter customer name.");
                     uTxtName.Focus();
@@ -246,14 +246,14 @@ namespace Administration
             // take the same field values in the same order.
             if (this.Id.HasValue)
             {
-                retailer = RetailerService.SaveOrUpdate(this.Id.Value, uTxtName.Text, uTxtMobileNo.Text, 
+                retailer = RetailerService.SaveOrUpdate(this.Id.Value, uTxtName.Text, uTxtMobileNo.Text.Trim(), 
                     uTxtAddress.Text, uTxtPIN.Text, uTxtLandMark.Text, uTxtShopAddress.Text, 
                     (long)uCmbCustomer.Value, (long)uCmbJuniorExecutive.Value, (long)uCmbState.Value, (long)uCmbDistrict.Value, Common.ConvertToDate(uTxtDate.Text));
                 message = "Information saved successfully.";
             }
 			else
 			{
-                retailer = RetailerService.Save(uTxtName.Text, uTxtMobileNo.Text,
+                retailer = RetailerService.Save(uTxtName.Text, uTxtMobileNo.Text.Trim(),
                     uTxtAddress.Text, uTxtPIN.Text, uTxtLandMark.Text, uTxtShopAddress.Text,
                     (long)uCmbCustomer.Value, (long)uCmbJuniorExecutive.Value, (long)uCmbState.Value, (long)uCmbDistrict.Value, Common.ConvertToDate(uTxtDate.Text));
                 message = string.Format("Information saved successfully.");
