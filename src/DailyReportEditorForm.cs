@@ -14,7 +14,7 @@ namespace Administration
         #region Local Variables
         private Infragistics.Win.Misc.UltraPanel uPanelBottom;
         private Infragistics.Win.Misc.UltraPanel panelBody;
-        private Infragistics.Win.Misc.UltraLabel ulblName;
+        private Infragistics.Win.Misc.UltraLabel ulblEmployee;
         private Infragistics.Win.Misc.UltraButton uBtnSave;
         private Infragistics.Win.Misc.UltraButton uBtnClose;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor uTxtDescription;
@@ -155,7 +155,7 @@ namespace Administration
             this.uCmbEmployee = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.uTxtDescription = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.ulblName = new Infragistics.Win.Misc.UltraLabel();
+            this.ulblEmployee = new Infragistics.Win.Misc.UltraLabel();
             this.uPanelBottom.ClientArea.SuspendLayout();
             this.uPanelBottom.SuspendLayout();
             this.panelBody.ClientArea.SuspendLayout();
@@ -215,7 +215,7 @@ namespace Administration
             this.panelBody.ClientArea.Controls.Add(this.uCmbEmployee);
             this.panelBody.ClientArea.Controls.Add(this.uTxtDescription);
             this.panelBody.ClientArea.Controls.Add(this.ultraLabel1);
-            this.panelBody.ClientArea.Controls.Add(this.ulblName);
+            this.panelBody.ClientArea.Controls.Add(this.ulblEmployee);
             this.panelBody.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelBody.Location = new System.Drawing.Point(4, 26);
             this.panelBody.Name = "panelBody";
@@ -284,14 +284,14 @@ namespace Administration
             this.ultraLabel1.TabIndex = 54;
             this.ultraLabel1.Text = "Description";
             // 
-            // ulblName
+            // ulblEmployee
             // 
-            this.ulblName.AutoSize = true;
-            this.ulblName.Location = new System.Drawing.Point(7, 52);
-            this.ulblName.Name = "ulblName";
-            this.ulblName.Size = new System.Drawing.Size(57, 16);
-            this.ulblName.TabIndex = 1;
-            this.ulblName.Text = "Employee";
+            this.ulblEmployee.AutoSize = true;
+            this.ulblEmployee.Location = new System.Drawing.Point(7, 52);
+            this.ulblEmployee.Name = "ulblEmployee";
+            this.ulblEmployee.Size = new System.Drawing.Size(57, 16);
+            this.ulblEmployee.TabIndex = 1;
+            this.ulblEmployee.Text = "Employee";
             // 
             // DailyReportEditorForm
             // 

@@ -20,7 +20,7 @@ namespace Administration
         private Infragistics.Win.Misc.UltraButton uBtnSave;
         private Infragistics.Win.Misc.UltraButton uBtnClose;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbCategory;
-        private Infragistics.Win.Misc.UltraLabel ulblRole;
+        private Infragistics.Win.Misc.UltraLabel ulblCategory;
         private IContainer components = null;
         #endregion
 
@@ -148,7 +148,7 @@ namespace Administration
             this.uBtnClose = new Infragistics.Win.Misc.UltraButton();
             this.panelBody = new Infragistics.Win.Misc.UltraPanel();
             this.uCmbCategory = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.ulblRole = new Infragistics.Win.Misc.UltraLabel();
+            this.ulblCategory = new Infragistics.Win.Misc.UltraLabel();
             this.uTxtName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.ulblName = new Infragistics.Win.Misc.UltraLabel();
             this.uPanelBottom.ClientArea.SuspendLayout();
@@ -202,7 +202,7 @@ namespace Administration
             // panelBody.ClientArea
             // 
             this.panelBody.ClientArea.Controls.Add(this.uCmbCategory);
-            this.panelBody.ClientArea.Controls.Add(this.ulblRole);
+            this.panelBody.ClientArea.Controls.Add(this.ulblCategory);
             this.panelBody.ClientArea.Controls.Add(this.uTxtName);
             this.panelBody.ClientArea.Controls.Add(this.ulblName);
             this.panelBody.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -219,14 +219,14 @@ namespace Administration
             this.uCmbCategory.Size = new System.Drawing.Size(224, 23);
             this.uCmbCategory.TabIndex = 55;
             // 
-            // ulblRole
+            // ulblCategory
             // 
-            this.ulblRole.AutoSize = true;
-            this.ulblRole.Location = new System.Drawing.Point(8, 7);
-            this.ulblRole.Name = "ulblRole";
-            this.ulblRole.Size = new System.Drawing.Size(99, 16);
-            this.ulblRole.TabIndex = 54;
-            this.ulblRole.Text = "Product Category";
+            this.ulblCategory.AutoSize = true;
+            this.ulblCategory.Location = new System.Drawing.Point(8, 7);
+            this.ulblCategory.Name = "ulblCategory";
+            this.ulblCategory.Size = new System.Drawing.Size(99, 16);
+            this.ulblCategory.TabIndex = 54;
+            this.ulblCategory.Text = "Product Category";
             // 
             // uTxtName
             // 

@@ -23,7 +23,7 @@ namespace Administration
         private Infragistics.Win.Misc.UltraPanel panelBody;
         private Infragistics.Win.Misc.UltraLabel ulblName;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor uTxtName;
-        private Infragistics.Win.Misc.UltraLabel ulblLoginId;
+        private Infragistics.Win.Misc.UltraLabel ulblMobileNo;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor uTxtMobileNo;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbJuniorExecutive;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
@@ -333,7 +333,7 @@ namespace Administration
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ulblName = new Infragistics.Win.Misc.UltraLabel();
             this.uTxtName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.ulblLoginId = new Infragistics.Win.Misc.UltraLabel();
+            this.ulblMobileNo = new Infragistics.Win.Misc.UltraLabel();
             this.uTxtMobileNo = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.uPanelBottom.ClientArea.SuspendLayout();
             this.uPanelBottom.SuspendLayout();
@@ -421,7 +421,7 @@ namespace Administration
             this.panelBody.ClientArea.Controls.Add(this.ultraLabel1);
             this.panelBody.ClientArea.Controls.Add(this.ulblName);
             this.panelBody.ClientArea.Controls.Add(this.uTxtName);
-            this.panelBody.ClientArea.Controls.Add(this.ulblLoginId);
+            this.panelBody.ClientArea.Controls.Add(this.ulblMobileNo);
             this.panelBody.ClientArea.Controls.Add(this.uTxtMobileNo);
             this.panelBody.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelBody.Location = new System.Drawing.Point(4, 27);
@@ -600,14 +600,14 @@ namespace Administration
             this.uTxtName.Size = new System.Drawing.Size(225, 23);
             this.uTxtName.TabIndex = 2;
             // 
-            // ulblLoginId
+            // ulblMobileNo
             // 
-            this.ulblLoginId.AutoSize = true;
-            this.ulblLoginId.Location = new System.Drawing.Point(7, 58);
-            this.ulblLoginId.Name = "ulblLoginId";
-            this.ulblLoginId.Size = new System.Drawing.Size(62, 16);
-            this.ulblLoginId.TabIndex = 3;
-            this.ulblLoginId.Text = "Mobile No.";
+            this.ulblMobileNo.AutoSize = true;
+            this.ulblMobileNo.Location = new System.Drawing.Point(7, 58);
+            this.ulblMobileNo.Name = "ulblMobileNo";
+            this.ulblMobileNo.Size = new System.Drawing.Size(62, 16);
+            this.ulblMobileNo.TabIndex = 3;
+            this.ulblMobileNo.Text = "Mobile No.";
             // 
             // uTxtMobileNo
             // 
