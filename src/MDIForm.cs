@@ -70,8 +70,8 @@ namespace Administration
         {
             // The login runs modally with this form as owner, before base.OnLoad raises Load. Any
             // Load handler therefore runs only after the dialog closes.
-            using (LoginForm Form = new LoginForm())
-                Form.ShowDialog(this);
+            using (LoginForm LoginDialog = new LoginForm())
+                LoginDialog.ShowDialog(this);
             base.OnLoad(e);
         }
 
@@ -93,22 +93,22 @@ namespace Administration
         /// <summary>
         /// Sets the child's four rights from a privilege row, then opens it.
         /// </summary>
-        private void AssignPriviledge(BaseForm _Form, evsaro_user_menu_priviledge MenuItem)
+        private void AssignPriviledge(BaseForm _Form, evsaro_user_menu_priviledge MenuPriviledge)
         {
-            // All rights are cleared first, so a null MenuItem (no row for this user and item)
+            // All rights are cleared first, so a null MenuPriviledge (no row for this user and item)
             // opens the screen with no rights.
             _Form.Add = false;
             _Form.Edit = false;
             _Form.Delete = false;
             _Form.Print = false;
 
-            if (MenuItem != null)
+            if (MenuPriviledge != null)
             {
                 // A null flag counts as false. Only an explicit true grants the right.
-                _Form.Add = MenuItem.IsAdd != null && (bool)MenuItem.IsAdd;
-                _Form.Edit = MenuItem.IsEdit != null && (bool)MenuItem.IsEdit;
-                _Form.Delete = MenuItem.IsDelete != null && (bool)MenuItem.IsDelete;
-                _Form.Print = MenuItem.IsPrint != null && (bool)MenuItem.IsPrint;
+                _Form.Add = MenuPriviledge.IsAdd != null && (bool)MenuPriviledge.IsAdd;
+                _Form.Edit = MenuPriviledge.IsEdit != null && (bool)MenuPriviledge.IsEdit;
+                _Form.Delete = MenuPriviledge.IsDelete != null && (bool)MenuPriviledge.IsDelete;
+                _Form.Print = MenuPriviledge.IsPrint != null && (bool)MenuPriviledge.IsPrint;
             }
 
             OpenForm(_Form);
@@ -183,7 +183,7 @@ namespace Administration
             // uStatusBar.Tag must already hold a boxed long. Null throws NullReferenceException,
             // and a boxed int throws InvalidCastException. The lookup uses the item text as shown
             // and runs even for items the switch does not handle.
-            evsaro_user_menu_priviledge MenuItem = PriviledgeService.GetUnique((long)uStatusBar.Tag, e.Item.Text);
+            evsaro_user_menu_priviledge MenuPriviledge = PriviledgeService.GetUnique((long)uStatusBar.Tag, e.Item.Text);
 
             // Cases must match the upper-cased item Text. Unmatched items, including separators,
             // reach the default branch.
@@ -191,79 +191,79 @@ namespace Administration
             {
                 case "FINANCIAL YEAR":
                     FinancialYearViewForm FinancialYearForm = new FinancialYearViewForm();
-                    AssignPriviledge(FinancialYearForm, MenuItem);
+                    AssignPriviledge(FinancialYearForm, MenuPriviledge);
                     break;
                 case "STATE MANAGEMENT":
                     StateViewForm StateForm = new StateViewForm();
-                    AssignPriviledge(StateForm, MenuItem);
+                    AssignPriviledge(StateForm, MenuPriviledge);
                     break;
                 case "DISTRICT MANAGEMENT":
                     DistrictViewForm DistrictForm = new DistrictViewForm();
-                    AssignPriviledge(DistrictForm, MenuItem);
+                    AssignPriviledge(DistrictForm, MenuPriviledge);
                     break;
                 case "LOCATION MANAGEMENT":
                     LocationViewForm LocationForm = new LocationViewForm();
-                    AssignPriviledge(LocationForm, MenuItem);
+                    AssignPriviledge(LocationForm, MenuPriviledge);
                     break;
                 case "INVENTORY MANAGEMENT":
                     InventoryViewForm InventoryForm = new InventoryViewForm();
-                    AssignPriviledge(InventoryForm, MenuItem);
+                    AssignPriviledge(InventoryForm, MenuPriviledge);
                     break;
                 case "USER ROLE MANAGEMENT":
                     RoleViewForm RoleForm = new RoleViewForm();
-                    AssignPriviledge(RoleForm, MenuItem);
+                    AssignPriviledge(RoleForm, MenuPriviledge);
                     break;
                 case "EMPLOYEE MANAGEMENT":
                     EmployeeViewForm EmployeeForm = new EmployeeViewForm();
-                    AssignPriviledge(EmployeeForm, MenuItem);
+                    AssignPriviledge(EmployeeForm, MenuPriviledge);
                     break;
                 case "CUSTOMER MANAGEMENT":
                     CustomerViewForm CustomerForm = new CustomerViewForm();
-                    AssignPriviledge(CustomerForm, MenuItem);
+                    AssignPriviledge(CustomerForm, MenuPriviledge);
                     break;
                 case "RETAILER MANAGEMENT":
                     RetailerViewForm RetailerForm = new RetailerViewForm();
-                    AssignPriviledge(RetailerForm, MenuItem);
+                    AssignPriviledge(RetailerForm, MenuPriviledge);
                     break;
                 case "PRODUCT CATEGORY":
                     ProductCategoryViewForm ProductCategoryForm = new ProductCategoryViewForm();
-                    AssignPriviledge(ProductCategoryForm, MenuItem);
+                    AssignPriviledge(ProductCategoryForm, MenuPriviledge);
                     break;
                 case "PRODUCT SUBCATEGORY":
                     ProductSubCategoryViewForm ProductSubCategoryForm = new ProductSubCategoryViewForm();
-                    AssignPriviledge(ProductSubCategoryForm, MenuItem);
+                    AssignPriviledge(ProductSubCategoryForm, MenuPriviledge);
                     break;
                 case "UNIT MANAGEMENT":
                     UnitViewForm UnitForm = new UnitViewForm();
-                    AssignPriviledge(UnitForm, MenuItem);
+                    AssignPriviledge(UnitForm, MenuPriviledge);
                     break;
                 case "PACKING SIZE MANAGEMENT":
                     PackingSizeViewForm PackingSizeForm = new PackingSizeViewForm();
-                    AssignPriviledge(PackingSizeForm, MenuItem);
+                    AssignPriviledge(PackingSizeForm, MenuPriviledge);
                     break;
                 case "PRODUCT MANAGEMENT":
                     ProductViewForm ProductForm = new ProductViewForm();
-                    AssignPriviledge(ProductForm, MenuItem);
+                    AssignPriviledge(ProductForm, MenuPriviledge);
                     break;
                 case "DAY START-END MANAGEMENT":
                     DayStartEndViewForm DayStartEndForm = new DayStartEndViewForm();
-                    AssignPriviledge(DayStartEndForm, MenuItem);
+                    AssignPriviledge(DayStartEndForm, MenuPriviledge);
                     break;
                 case "MANAGE CROP SHOW":
                     CropShowViewForm CropShowForm = new CropShowViewForm();
-                    AssignPriviledge(CropShowForm, MenuItem);
+                    AssignPriviledge(CropShowForm, MenuPriviledge);
                     break;
                 case "MANAGE DAILY REPORT":
                     DailyReportViewForm DailyReportForm = new DailyReportViewForm();
-                    AssignPriviledge(DailyReportForm, MenuItem);
+                    AssignPriviledge(DailyReportForm, MenuPriviledge);
                     break;
                 case "SEND SMS":
-                    SendSMSForm SendSMSViewForm = new SendSMSForm();
-                    AssignPriviledge(SendSMSViewForm, MenuItem);
+                    SendSMSForm SmsForm = new SendSMSForm();
+                    AssignPriviledge(SmsForm, MenuPriviledge);
                     break;
                 case "MESSAGE BOARD":
-                    MessageBoardForm MessageViewForm = new MessageBoardForm();
-                    AssignPriviledge(MessageViewForm, MenuItem);
+                    MessageBoardForm MessageForm = new MessageBoardForm();
+                    AssignPriviledge(MessageForm, MenuPriviledge);
                     break;
                 default:
                     Exception NotImplemented = new NotImplementedException();
