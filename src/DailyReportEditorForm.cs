@@ -107,7 +107,7 @@ namespace Administration
             else
             {
                 obj = SS.Services.DailyReportService.Save(((long?) uCmbEmployee.Value), uTxtDate.Text.ConvertToDate(), uTxtDescription.Text);
-                message = string.Format("Information saved successfully.");
+                message = "Information saved successfully.";
             }
 
             // A null result counts as failure. The form stays open so the input is kept.

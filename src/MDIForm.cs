@@ -168,8 +168,7 @@ namespace Administration
                         break;
                     default:
                         // The exception is only used for its default message and is never thrown.
-                        Exception NotImplemented = new NotImplementedException();
-                        MessageBox.Show(NotImplemented.Message, Application.ProductName);
+                        MessageBox.Show(new NotImplementedException().Message, Application.ProductName);
                         break;
                 }
             }
@@ -266,8 +265,7 @@ namespace Administration
                     AssignPriviledge(MessageForm, MenuPriviledge);
                     break;
                 default:
-                    Exception NotImplemented = new NotImplementedException();
-                    MessageBox.Show(NotImplemented.Message, Application.ProductName);
+                    MessageBox.Show(new NotImplementedException().Message, Application.ProductName);
                     break;
             }
         }

@@ -107,7 +107,7 @@ namespace Administration
             else
             {
                 obj = ProductSubCategoryService.Save((long)uCmbCategory.Value, uTxtName.Text.Trim());
-                message = string.Format("Information saved successfully.");
+                message = "Information saved successfully.";
             }
 
             // A null result counts as failure. The form stays open so the input is kept.

@@ -212,8 +212,7 @@ namespace Administration
 
 				if (retailer != null)
 				{
-					string message = "Location reset successfully.";
-					ShowInformation(message);
+					ShowInformation("Location reset successfully.");
 
 					// Opener is null when the form was not opened from the list. The list is
 					// rebound before closing so it shows the change.
@@ -224,8 +223,7 @@ namespace Administration
 				}
 				else
 				{
-					string message = "Location does not reset due to error.";
-					ShowError(message);
+					ShowError("Location does not reset due to error.");
 				}
 			}
 		}
@@ -256,7 +254,7 @@ namespace Administration
                 retailer = RetailerService.Save(uTxtName.Text, uTxtMobileNo.Text.Trim(),
                     uTxtAddress.Text, uTxtPIN.Text, uTxtLandMark.Text, uTxtShopAddress.Text,
                     (long)uCmbCustomer.Value, (long)uCmbJuniorExecutive.Value, (long)uCmbState.Value, (long)uCmbDistrict.Value, Common.ConvertToDate(uTxtDate.Text));
-                message = string.Format("Information saved successfully.");
+                message = "Information saved successfully.";
 			}
 
 			// A null result means the save failed. The form stays open so the entered data is kept
