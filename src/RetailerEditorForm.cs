@@ -59,7 +59,7 @@ namespace Administration
 		{
 			InitializeComponent();
 
-            // load stsate combo
+            // load state combo
             var states = StateService.GetAllActive();
             // Each combo gets a placeholder with ID 0 at the top; IsValid treats any value not
             // above 0 as "nothing selected".
@@ -263,7 +263,7 @@ namespace Administration
 			{
 				ShowInformation(message);
 
-				// regresh parent list
+				// refresh parent list
                 if (this.Opener != null) 
 					((RetailerViewForm)this.Opener).BindGridView();
 
